@@ -9,5 +9,12 @@ namespace Migrations.Workflow.Migrations
     [Migration("20250428073922_UpdateFingerPrintType")]
     public partial class UpdateFingerPrintType : Migration
     {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+        }
     }
 }
